@@ -1,0 +1,30 @@
+using System;
+using Microsoft.Win32;
+using System.Windows.Forms;
+using System.Diagnostics;
+
+namespace Falcon_Profiler
+{
+    class Pioneer
+    {
+
+        /// <summary>
+        /// Writes install details under HKLM\SOFTWARE\Beam\&lt;product name&gt;. Creating keys
+        /// under LocalMachine needs write access to that hive.
+        /// </summary>
+        public void setRegVals()
+        {
+            RegistryKey soft = Registry.LocalMachine.CreateSubKey("SOFTWARE");
+            soft = soft.CreateSubKey("Beam");
+            soft = soft.CreateSubKey(Application.ProductName);
+
+            Process p = Process.GetCurrentProcess();
+
+            soft.SetValue("Name", Application.ProductName);
+            soft.SetValue("Path", Application.StartupPath);
+            soft.SetValue("Version", Application.ProductVersion);
+            soft.SetValue("ProcessName", p.MainModule.ModuleName);
+        }
+
+    }
+}
