@@ -7,9 +7,14 @@ using System.Windows.Forms;
 
 namespace Falcon_Profiler
 {
-    class dataPortComm : communicationBase
+    public class dataPortComm : communicationBase
     {
         private serial sp;
+        /// <summary>
+        /// Set by the wait panel's Cancel link; a command under way stops on it.
+        /// </summary>
+        public bool CancelRequest = false;
+        protected bool stopOnError = true;
 
         /// <summary>
         /// Waits under 600 ms block the thread outright. Longer waits sleep in 100 ms steps and
@@ -204,7 +209,7 @@ namespace Falcon_Profiler
 
         /// <summary>
         /// Reads until cmdResult appears, and returns false as soon as "ERROR" shows up anywhere in
-        /// the reply.
+        /// the reply while stopOnError is set, or once CancelRequest is set.
         /// </summary>
         public bool outputCommand(string rstCMD, string cmdResult, int delay, ref string rstDATA, bool writeLine)
         {
@@ -248,7 +253,7 @@ namespace Falcon_Profiler
 
                     Application.DoEvents();
 
-                    if (rstDATA.Contains(errorResult))
+                    if ((stopOnError && rstDATA.Contains(errorResult)) || CancelRequest)
                         return false;
                 }
 

@@ -706,8 +706,8 @@ namespace Falcon_Profiler
                 Falcon_Profiler.LTOAlarmSynchronizer.Service ws = new Falcon_Profiler.LTOAlarmSynchronizer.Service();
                 // Demo mode, switched on by Ctrl+Shift+D, sends the sync to the demo endpoint
                 // instead.
-                ws.Url = "https://go.service.example/LTOAlarmSynchronizer/Service.asmx";
-                if (lblDemo.Visible) ws.Url = "https://demo.service.example/LTOAlarmSynchronizer/Service.asmx";
+                ws.Url = Properties.Settings.Default.ltoSyncUrl;
+                if (lblDemo.Visible) ws.Url = Properties.Settings.Default.ltoDemoSyncUrl;
                 txtLtoSycnPrg.Text = "Connection made to LTO Server";
                 txtLtoSycnPrg.ForeColor = Color.Black;
                 // Synchronous call on the UI thread, so the form does not respond until it
@@ -914,7 +914,7 @@ namespace Falcon_Profiler
             AdvanceMsgBoxImage img = AdvanceMsgBoxImage.IsatDOCK_TrackButton;
             // Relies on the IsatDockModel order: any model declared after Remote uses the second
             // picture.
-            if (global.IsatDockModel > IsatDockModel.Remote) img = AdvanceMsgBoxImage.OC800_TrackButton;
+            if (global.IsatDockModel > IsatDock_Model_Types.Remote) img = AdvanceMsgBoxImage.OC800_TrackButton;
 
             AdvanceMsgBox.show("Track button", "Track button", AdvanceMsgBoxButtons.OK, img);
         }

@@ -17,12 +17,12 @@ namespace Falcon_Profiler
 {
     public enum NVRAM_DataTypes
     {
-        String, Int, HEX32, Logical, Event, Phone, Other
+        String, Int, Int8, Int16, HEX32, Logical, Event, Phone, Other
     }
 
     public enum NVRAM_Section
     {
-        Unknown, Power, Pots, Tracking, SMS
+        Unknown, Power, Pots, Tracking, SMS, All
     }
 
     public enum NVRAMxmlStatus

@@ -18,3 +18,17 @@ namespace Falcon_Profiler
     }
 
 }
+
+namespace Falcon_Profiler
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new frmMain());
+        }
+    }
+}

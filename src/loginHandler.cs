@@ -462,6 +462,15 @@ namespace Falcon_Profiler
         {
         }
 
+        /// <summary>
+        /// Returns what is buffered, or "" at once. Mono's own ReadExisting blocks while nothing has
+        /// arrived.
+        /// </summary>
+        public new string ReadExisting()
+        {
+            return BytesToRead > 0 ? base.ReadExisting() : "";
+        }
+
         public void clearInData()
         {
             inData = "";

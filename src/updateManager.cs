@@ -69,7 +69,7 @@ namespace Falcon_Profiler
             try
             {
                 VersionVerifier.Service versionChecker = new Falcon_Profiler.VersionVerifier.Service();
-                versionChecker.Url = "https://autocheck.example/service.asmx";
+                versionChecker.Url = Properties.Settings.Default.versionCheckUrl;
                 output = versionChecker.isNewVersionAvailable(guidStr, productNameStr, versionStr, x64);
                 // A null or empty array is treated as a connection problem.
                 if (output == null || output.Length == 0)

@@ -1,0 +1,66 @@
+using System.Configuration;
+
+namespace Falcon_Profiler.Properties
+{
+    /// <summary>
+    /// The user's settings, saved between runs. Defaults are in app.config.
+    /// </summary>
+    internal sealed class Settings : ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = (Settings)Synchronized(new Settings());
+
+        public static Settings Default
+        {
+            get { return defaultInstance; }
+        }
+
+        [UserScopedSetting, DefaultSettingValue("0")]
+        public int comport
+        {
+            get { return (int)this["comport"]; }
+            set { this["comport"] = value; }
+        }
+
+        [UserScopedSetting, DefaultSettingValue("")]
+        public string firmwareLocation
+        {
+            get { return (string)this["firmwareLocation"]; }
+            set { this["firmwareLocation"] = value; }
+        }
+
+        [UserScopedSetting, DefaultSettingValue("1234")]
+        public string supervisorPin
+        {
+            get { return (string)this["supervisorPin"]; }
+            set { this["supervisorPin"] = value; }
+        }
+
+        [UserScopedSetting, DefaultSettingValue("True")]
+        public bool autoVersionCheck
+        {
+            get { return (bool)this["autoVersionCheck"]; }
+            set { this["autoVersionCheck"] = value; }
+        }
+
+        [UserScopedSetting, DefaultSettingValue("https://autocheck.example/service.asmx")]
+        public string versionCheckUrl
+        {
+            get { return (string)this["versionCheckUrl"]; }
+            set { this["versionCheckUrl"] = value; }
+        }
+
+        [UserScopedSetting, DefaultSettingValue("https://go.service.example/LTOAlarmSynchronizer/Service.asmx")]
+        public string ltoSyncUrl
+        {
+            get { return (string)this["ltoSyncUrl"]; }
+            set { this["ltoSyncUrl"] = value; }
+        }
+
+        [UserScopedSetting, DefaultSettingValue("https://demo.service.example/LTOAlarmSynchronizer/Service.asmx")]
+        public string ltoDemoSyncUrl
+        {
+            get { return (string)this["ltoDemoSyncUrl"]; }
+            set { this["ltoDemoSyncUrl"] = value; }
+        }
+    }
+}
