@@ -3,7 +3,8 @@ using System.Configuration;
 namespace Falcon_Profiler.Properties
 {
     /// <summary>
-    /// The user's settings, saved between runs. Defaults are in app.config.
+    /// The user's settings, saved between runs, and the addresses of the web services, which
+    /// app.config sets.
     /// </summary>
     internal sealed class Settings : ApplicationSettingsBase
     {
@@ -42,25 +43,22 @@ namespace Falcon_Profiler.Properties
             set { this["autoVersionCheck"] = value; }
         }
 
-        [UserScopedSetting, DefaultSettingValue("https://autocheck.example/service.asmx")]
+        [ApplicationScopedSetting, DefaultSettingValue("https://autocheck.example/service.asmx")]
         public string versionCheckUrl
         {
             get { return (string)this["versionCheckUrl"]; }
-            set { this["versionCheckUrl"] = value; }
         }
 
-        [UserScopedSetting, DefaultSettingValue("https://go.service.example/LTOAlarmSynchronizer/Service.asmx")]
+        [ApplicationScopedSetting, DefaultSettingValue("https://go.service.example/LTOAlarmSynchronizer/Service.asmx")]
         public string ltoSyncUrl
         {
             get { return (string)this["ltoSyncUrl"]; }
-            set { this["ltoSyncUrl"] = value; }
         }
 
-        [UserScopedSetting, DefaultSettingValue("https://demo.service.example/LTOAlarmSynchronizer/Service.asmx")]
+        [ApplicationScopedSetting, DefaultSettingValue("https://demo.service.example/LTOAlarmSynchronizer/Service.asmx")]
         public string ltoDemoSyncUrl
         {
             get { return (string)this["ltoDemoSyncUrl"]; }
-            set { this["ltoDemoSyncUrl"] = value; }
         }
     }
 }
