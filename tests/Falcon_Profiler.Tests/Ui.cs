@@ -127,7 +127,8 @@ namespace Falcon_Profiler.Tests
                 else if (handlers.ContainsKey(f.GetType().Name))
                 {
                     handled.Add(f);
-                    handlers[f.GetType().Name](f);
+                    Action<Form> handler = handlers[f.GetType().Name];
+                    f.BeginInvoke((MethodInvoker)delegate { handler(f); });
                 }
             }
         }
