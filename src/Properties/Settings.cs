@@ -15,6 +15,17 @@ namespace Falcon_Profiler.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono saves the user settings not assigned in this run as empty values; assigning each
+        /// one first keeps them.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty p in Properties)
+                if (p.Attributes.ContainsKey(typeof(UserScopedSettingAttribute))) this[p.Name] = this[p.Name];
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("0")]
         public int comport
         {

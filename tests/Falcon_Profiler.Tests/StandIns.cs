@@ -25,6 +25,7 @@ namespace Falcon_Profiler.Tests
             Directory.CreateDirectory(Folder);
             Environment.SetEnvironmentVariable("WMI_DEVICES", Path.Combine(Folder, "wmi_devices.txt"));
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Folder, "registry"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Folder, "data"));
             Environment.CurrentDirectory = Folder;
             services.Add(start("services.py", "--port 8766 --latest 9.0.0.0"));
             services.Add(start("services.py", "--port 8767 --latest 1.0.0.0"));
