@@ -569,6 +569,7 @@ namespace Falcon_Profiler
                                 // for example, "record 0:ABC\rOK" gives "ABC". Only this path
                                 // stores the model in global.
                                 global.IsatDockModel = commonFunctions.getModelFromBootString(responce.Trim().Split('\r')[0].Replace("record 0:", ""));
+                                return global.IsatDockModel;
                             }
 
                             // Runs whether or not the command succeeded, so the link is always

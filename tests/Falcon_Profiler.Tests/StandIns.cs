@@ -11,7 +11,7 @@ namespace Falcon_Profiler.Tests
     /// <summary>
     /// Starts the stand-ins as the start command does: the terminal in a working folder that
     /// becomes this process's current folder (it holds COM5), and the web services on 127.0.0.1
-    /// (8766 has a newer release than this program, 8767 none; nothing listens on 8768).
+    /// (8766 has a newer release than this program or the test host, 8767 none; nothing listens on 8768).
     /// </summary>
     public class StandIns : IDisposable
     {
@@ -27,7 +27,7 @@ namespace Falcon_Profiler.Tests
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Folder, "registry"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Folder, "data"));
             Environment.CurrentDirectory = Folder;
-            services.Add(start("services.py", "--port 8766 --latest 9.0.0.0"));
+            services.Add(start("services.py", "--port 8766 --latest 99.0.0.0"));
             services.Add(start("services.py", "--port 8767 --latest 1.0.0.0"));
         }
 
