@@ -83,5 +83,33 @@ namespace Falcon_Profiler.Tests
                 Assert.True(opened);
             });
         }
+
+        [Fact]
+        public void BootloaderUpgradeGoesThroughBothBootloadersToTheFirmware()
+        {
+            unit.StartTerminal("--boot-version 2.5");
+            Ui.Run(() =>
+            {
+                leoComms link = new leoComms();
+                loginHandler.quickConnect(0, link);
+                link.disconnect();
+                frmBootLoaderUpgrade upgrade = Link.Show(new frmBootLoaderUpgrade());
+                // The images the dialog reads from Resources\BLupgrade and firmware beside the program.
+                upgrade.GetType().GetField("highMemBL", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(upgrade, HexImage.Write("high.hex", 0x60000, 0x800, 0, "2.6"));
+                upgrade.GetType().GetField("lowMemBL", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(upgrade, HexImage.Write("low.hex", 0x0, 0x800, 0, "2.6"));
+                upgrade.GetType().GetField("isatDockFirmware", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(upgrade, HexImage.Write("marine.hex", 0x10000, 0xC00, 0x1D));
+                Ui.Click(upgrade, "btnStart_Click");
+                Assert.Equal(new[] { "IsatDock has been successfully upgraded." }, Ui.Messages);
+            });
+            Dictionary<string, object> state = unit.State();
+            Assert.Equal("normal", state["mode"]);
+            Assert.Equal("2.6", ((Dictionary<string, object>)state["bootloaders"])["low"]);
+            Assert.Equal("2.6", ((Dictionary<string, object>)state["bootloaders"])["high"]);
+            Assert.StartsWith("2,MDL=1D,SER=BT-0042,KEY=3,UT=", (string)((Dictionary<string, object>)state["config"])["0"]);
+            Assert.Equal(0x10000, flash("application")["low"]);
+        }
     }
 }
