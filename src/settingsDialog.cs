@@ -33,7 +33,7 @@ namespace Falcon_Profiler
             BackgroundImageLayout = ImageLayout.Stretch;
             frame.BackColor = Color.FromArgb(120, Color.Gray);
             items.BackColor = Color.FromArgb(150, Color.White);
-            frame.Controls.Add(new Label() { Name = "Heading_" + Name, Text = heading, Location = new Point(10, 8), AutoSize = true, BackColor = Color.Transparent,
+            frame.Controls.Add(new Label() { Name = "Heading_settings", Text = heading, Location = new Point(10, 8), AutoSize = true, BackColor = Color.Transparent,
                 Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold) });
             frame.Controls.Add(items);
             Controls.Add(frame);

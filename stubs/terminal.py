@@ -12,7 +12,7 @@ it writes its state to terminal_state.json in the same folder, so tests can see 
 It prints "ready COM<n>" once the port is there. When MONO_REGISTRY_PATH is set, it also puts its USB
 driver's class key in that registry, as an installed driver would.
 """
-import argparse, json, os, pty, select, sys, time, tty, zlib
+import argparse, json, os, pty, select, time, tty, zlib
 
 OK = "OK\r\n"
 PORTS_GUID = "{4d36e978-e325-11ce-bfc1-08002be10318}"
@@ -113,7 +113,7 @@ class Terminal:
                       ["3", "447700900456", "1700000610", "34,2,2", "segments and is shown joined."]]
         self.outbox, self.parts = [], {}
         self.imei, self.firmware = "300234010123450", "5.2.31"
-        self.flash, self.image = {}, None
+        self.flash = {}
         self.pdu_length = None
         self.upload = None
         self.master, slave = pty.openpty()
