@@ -81,6 +81,7 @@ namespace Falcon_Profiler
                     
                     
                     if(!finishProcess()) this.Close();
+                    grpBox0.Visible = false;
                     grpBox1.Visible = false;
                     btnNext.Enabled = true;
                 }

@@ -58,6 +58,7 @@ namespace Falcon_Profiler
             }
             else
             {
+                firmwareVersion = "";
                 commonFunctions.disableWaitPanel(waitPan, this);
                 lblStatus.Text = "Not connected";
                 if (loginHandler.isInUpgradeMode(serialcomm))
@@ -114,11 +115,15 @@ namespace Falcon_Profiler
         private void btnTracking_Click(object sender, EventArgs e)
         {
             new EventWizard(false, ref nvram_Data, firmwareVersion).ShowDialog();
+            // The wizard leaves its tracking items in the table as it edits them (E4 as decimal
+            // text), so the table is read again, as Connect does, for the screens after it.
+            btnConnect_Click(sender, e);
         }
 
         private void btnTrackingDefaults_Click(object sender, EventArgs e)
         {
             new EventWizard(true, ref nvram_Data, firmwareVersion).ShowDialog();
+            btnConnect_Click(sender, e);
         }
 
         private void btnFirmware_Click(object sender, EventArgs e)

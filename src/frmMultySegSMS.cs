@@ -8,7 +8,7 @@ namespace Falcon_Profiler
 {
     /// <summary>
     /// Sends a message that is too long for one SMS or holds characters outside the GSM alphabet:
-    /// the text is cut into parts with myPDU.getPudLength, and each part goes to the unit as a PDU
+    /// the text is cut into parts (partLength), and each part goes to the unit as a PDU
     /// (AT+CMGS=&lt;TPDU length&gt;, then the PDU ended by Ctrl-Z).
     /// </summary>
     class frmMultySegSMS : Form
@@ -55,14 +55,18 @@ namespace Falcon_Profiler
                 return;
             }
 
-            // Each part ends on a whole character, so no part splits a UTF-8 sequence.
-            byte[] message = Encoding.UTF8.GetBytes(txtNewSMS.Text.Replace("\r\n", "\n"));
+            // Each part ends on a whole character, so no part splits a UTF-8 sequence. A
+            // GSM-alphabet text goes whole when it fits one SMS (160 septets), else in parts of at
+            // most 152 septets, as the part header takes 8.
+            string text = txtNewSMS.Text.Replace("\r\n", "\n");
+            int limit = septets(text) <= 160 ? 160 : 152;
+            byte[] message = Encoding.UTF8.GetBytes(text);
             List<byte[]> parts = new List<byte[]>();
             for (int offset = 0; offset < message.Length; )
             {
                 byte[] rest = new byte[message.Length - offset];
                 Array.Copy(message, offset, rest, 0, rest.Length);
-                byte[] part = new byte[myPDU.getPudLength(rest)];
+                byte[] part = new byte[partLength(rest, limit)];
                 Array.Copy(rest, part, part.Length);
                 parts.Add(part);
                 offset += part.Length;
@@ -94,6 +98,35 @@ namespace Falcon_Profiler
             commonFunctions.disableWaitPanel(wPanel, this);
             if (sent) MessageBox.Show("SMS has been queued to be sent", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
             else MessageBox.Show("SMS could not be sent", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
+        /// The bytes of the next part: for GSM-alphabet text the whole characters that fit in limit
+        /// septets, else what myPDU.getPudLength gives.
+        /// </summary>
+        private static int partLength(byte[] rest, int limit)
+        {
+            string text = Encoding.UTF8.GetString(rest);
+            if (!myPDU.isValid7bitMessage(text)) return myPDU.getPudLength(rest);
+            int length = 0;
+            while (length < text.Length && septets(text.Substring(0, length + 1)) <= limit) length++;
+            return Encoding.UTF8.GetByteCount(text.Substring(0, length));
+        }
+
+        /// <summary>
+        /// The septets a GSM-alphabet text takes: two for an extension-table character.
+        /// </summary>
+        private static int septets(string text)
+        {
+            int count = 0;
+            uint gsm_point = 0;
+            bool extension = false;
+            foreach (char c in text)
+            {
+                gsm033.gsm0338_unicode_to_7bit(ref gsm_point, ref extension, c);
+                count += extension ? 2 : 1;
+            }
+            return count;
         }
     }
 }

@@ -40,7 +40,7 @@ PARAMETERS = [
     ("TRACKING", "E3 [001]", "INT16", 300, 604800, "600", "600"),
     ("TRACKING", "E3 [003]", "INT8", 3, 6, "4", "4"),
     ("TRACKING", "E4", "HEX32", 0, 0, "0", "10002A"),
-    ("TRACKING", "C6", "STRING", 0, 40, "", ""),
+    ("TRACKING", "C6", "STRING", 0, 50, "", ""),
 ]
 
 
@@ -80,6 +80,8 @@ def decode_pdu(pdu):
     dcs = tpdu[i + 1]
     i += 2 + {0: 0, 2: 1}.get((first >> 3) & 3, 7)
     length, ud = tpdu[i], tpdu[i + 1:]
+    if len(ud) > 140:
+        raise ValueError("user data of %d octets, one SMS carries 140" % len(ud))
     header, skip = None, 0
     if first & 0x40:
         header = ud[1:1 + ud[0]]

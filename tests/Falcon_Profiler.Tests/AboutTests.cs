@@ -49,6 +49,7 @@ namespace Falcon_Profiler.Tests
                 Assert.False(Properties.Settings.Default.autoVersionCheck);
                 Properties.Settings.Default.Reload();
                 Assert.False(Properties.Settings.Default.autoVersionCheck);
+                Assert.Equal("1234", Properties.Settings.Default.supervisorPin);
                 Properties.Settings.Default.autoVersionCheck = true;
             });
         }

@@ -104,6 +104,27 @@ namespace Falcon_Profiler.Tests
         }
 
         [Fact]
+        public void LongGsmTextGoesInPartsThatEndOnWholeCharacters()
+        {
+            string text = new string('a', 151) + "{€} " + string.Concat(Enumerable.Repeat("Position [ok] at 50€; ", 8)).Trim();
+            Ui.Run(() =>
+            {
+                frmSMS sms = openSms();
+                Ui.On<frmMultySegSMS>(form =>
+                {
+                    Ui.Click(form, "btnSendSMS_Click");
+                    form.Close();
+                });
+                Ui.Field<TextBox>(sms, "txtSMSDestnation").Text = "+306912345678";
+                Ui.Field<TextBox>(sms, "txtNewSMS").Text = text;
+                Ui.Click(sms, "btnLongMessage_Click");
+                Assert.Contains("SMS has been queued to be sent", Ui.Messages);
+                Assert.Equal("00306912345678", lastSent()["to"]);
+                Assert.Equal(text, lastSent()["text"]);
+            });
+        }
+
+        [Fact]
         public void EmptyDestinationOrTextIsRefused()
         {
             Ui.Run(() =>

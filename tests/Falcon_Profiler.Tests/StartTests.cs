@@ -33,15 +33,18 @@ namespace Falcon_Profiler.Tests
         }
 
         [Fact]
-        public void UnitInItsBootloaderOffersTheFirmwareUpgrade()
+        public void UnitFoundInItsBootloaderOnConnectOffersTheFirmwareUpgrade()
         {
-            unit.StartTerminal("--mode low");
+            unit.StartTerminal();
             Ui.Answer("waiting in its bootloader", "No");
             Ui.Run(() =>
             {
-                frmMain main = new frmMain();
-                main.Show();
-                Ui.WaitFor(() => Ui.Messages.Exists(m => m.Contains("waiting in its bootloader")));
+                frmMain main = Link.Show(new frmMain());
+                Ui.WaitFor(() => Ui.Field<Label>(main, "lblStatus").Text == "Connected");
+                unit.StartTerminal("--mode low");
+                Ui.Click(main, "btnConnect_Click");
+                Assert.Contains(Ui.Messages, m => m.Contains("waiting in its bootloader"));
+                Assert.Equal("Firmware version: -", Ui.Field<Label>(main, "lblFirmware").Text);
                 Assert.False(Ui.Field<Button>(main, "btnPOTS").Enabled);
             });
         }

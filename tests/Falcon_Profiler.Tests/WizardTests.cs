@@ -15,6 +15,7 @@ namespace Falcon_Profiler.Tests
         {
             this.unit = unit;
             unit.StartTerminal();
+            Properties.Settings.Default["versionCheckUrl"] = "http://127.0.0.1:8767/service.asmx";
             Properties.Settings.Default["ltoSyncUrl"] = "http://127.0.0.1:8766/LTOAlarmSynchronizer/Service.asmx";
             Properties.Settings.Default["ltoDemoSyncUrl"] = "http://127.0.0.1:8766/demo/LTOAlarmSynchronizer/Service.asmx";
         }
@@ -69,6 +70,45 @@ namespace Falcon_Profiler.Tests
             });
         }
 
+        private static void uploadCustom(EventWizard wizard)
+        {
+            for (int step = 1; step <= 4; step++) next(wizard);
+            Ui.Field<TextBox>(wizard, "txtSMSdestination").Text = "+441234";
+            next(wizard);
+            Ui.Field<CheckBox>(wizard, "chkSmsSbdAgree").Checked = true;
+            next(wizard);
+            next(wizard);
+        }
+
+        [Fact]
+        public void ReopenedWizardShowsAndKeepsTheUploadedEvents()
+        {
+            Ui.Answer("turn ON Tracking", "Yes");
+            Ui.Run(() =>
+            {
+                frmMain main = Link.Show(new frmMain());
+                Ui.WaitFor(() => Ui.Field<Label>(main, "lblStatus").Text == "Connected");
+                Ui.On<EventWizard>(wizard =>
+                {
+                    Ui.Field<CheckBox>(wizard, "chkBoxBtnPress").Checked = true;
+                    Ui.Field<CheckBox>(wizard, "chkBoxAccOff").Checked = true;
+                    Ui.Field<CheckBox>(wizard, "chkBoxAccOn").Checked = false;
+                    uploadCustom(wizard);
+                });
+                Ui.Click(main, "btnTracking_Click");
+                string uploaded = unit.Parameter("E4");
+                bool[] ticked = null;
+                Ui.On<EventWizard>(wizard =>
+                {
+                    ticked = new[] { "chkBoxBtnPress", "chkBoxAccOff", "chkBoxAccOn" }.Select(c => Ui.Field<CheckBox>(wizard, c).Checked).ToArray();
+                    uploadCustom(wizard);
+                });
+                Ui.Click(main, "btnTracking_Click");
+                Assert.Equal(new[] { true, true, false }, ticked);
+                Assert.Equal(uploaded, unit.Parameter("E4"));
+            });
+        }
+
         [Fact]
         public void FactoryDefaultsAreWrittenWithTrackingOff()
         {
@@ -79,6 +119,8 @@ namespace Falcon_Profiler.Tests
                 Assert.Equal("0", unit.Parameter("E2"));
                 Assert.Equal("4", unit.Parameter("E3 [003]"));
                 Assert.DoesNotContain(Ui.Messages, m => m.Contains("turn ON Tracking"));
+                next(wizard);
+                Assert.True(wizard.IsDisposed);
             });
         }
 
