@@ -150,21 +150,21 @@ namespace Falcon_Profiler
 
         /// <summary>
         /// The reply's payload sits between '[' and ']' as hex pairs, each pair becoming one
-        /// character, e.g. "[4142]" gives "AB". Without '[' the raw reply is returned and the
-        /// result is still true.
+        /// character, e.g. "[4142]" gives "AB"; an odd last digit is dropped. Without '[' before ']'
+        /// the raw reply is returned and the result is still true.
         /// </summary>
         private bool readConfig(ref string result, string command)
         {
             if (writeCommand(command, "\r", 500, ref result))
             {
-                if (result.Contains("["))
+                if (result.Contains("[") && result.IndexOf(']') > result.IndexOf('['))
                 {
                     int start = result.IndexOf('[') + 1;
                     int end = result.IndexOf(']');
 
                     result = result.Substring(start, (end - start));
                     string str = "";
-                    for (int i = 0; i < result.Length; i += 2)
+                    for (int i = 0; i + 1 < result.Length; i += 2)
                     {
                         str += char.ConvertFromUtf32(Convert.ToInt32(result.Substring(i, 2), 16)).ToString();
                     }

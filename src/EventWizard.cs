@@ -348,6 +348,7 @@ namespace Falcon_Profiler
                     delegate(object o, RunWorkerCompletedEventArgs args)
                     {
                         processing = false;
+                        if (args.Error != null) MessageBox.Show("The tracking settings could not be saved" + Environment.NewLine + Environment.NewLine + args.Error.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     });
                 bgw.RunWorkerAsync();
@@ -1040,6 +1041,7 @@ namespace Falcon_Profiler
                 ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent
             };
             f.ShowDialog();
+            f.Dispose();
         }
 
         /// <summary>

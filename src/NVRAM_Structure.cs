@@ -160,8 +160,9 @@ namespace Falcon_Profiler
         /// <summary>
         /// Forms are walked in a fixed order, and a later form overwrites Section for any tag it
         /// shares with an earlier one. For example, a tag present on both frmGains and frmPower
-        /// ends as Power. Only the hashNVRAM entry receives InUse and Section. The method returns
-        /// every control that carries a non-empty Tag.
+        /// ends as Power. The hashNVRAM entry and its copy in NVRAM receive InUse and Section. The
+        /// method returns every control that carries a non-empty Tag; the forms are disposed after
+        /// the walk.
         /// </summary>
         public ArrayList setInUse()
         {
@@ -198,16 +199,19 @@ namespace Falcon_Profiler
                         try
                         {
                             NVRAMitemStruct item = (NVRAMitemStruct)hashNVRAM[c1.Tag.ToString()];
+                            int index = NVRAM.IndexOf(item);
                             item.InUse = true;
                             item.Section = section;
                             // The item is a struct, so the cast produced a copy. The changes only
-                            // reach hashNVRAM when the copy is stored back.
+                            // reach hashNVRAM and NVRAM when the copy is stored back.
                             hashNVRAM[c1.Tag.ToString()] = item;
+                            NVRAM[index] = item;
                         }
                         catch { }
                     }
                 }
             }
+            if (c is Form) c.Dispose();
         }
 
         /// <summary>

@@ -14,16 +14,16 @@ namespace Falcon_Profiler
         /// </summary>
         public void setRegVals()
         {
-            RegistryKey soft = Registry.LocalMachine.CreateSubKey("SOFTWARE");
-            soft = soft.CreateSubKey("Beam");
-            soft = soft.CreateSubKey(Application.ProductName);
-
-            Process p = Process.GetCurrentProcess();
-
-            soft.SetValue("Name", Application.ProductName);
-            soft.SetValue("Path", Application.StartupPath);
-            soft.SetValue("Version", Application.ProductVersion);
-            soft.SetValue("ProcessName", p.MainModule.ModuleName);
+            using (RegistryKey software = Registry.LocalMachine.CreateSubKey("SOFTWARE"))
+            using (RegistryKey beam = software.CreateSubKey("Beam"))
+            using (RegistryKey soft = beam.CreateSubKey(Application.ProductName))
+            using (Process p = Process.GetCurrentProcess())
+            {
+                soft.SetValue("Name", Application.ProductName);
+                soft.SetValue("Path", Application.StartupPath);
+                soft.SetValue("Version", Application.ProductVersion);
+                soft.SetValue("ProcessName", p.MainModule.ModuleName);
+            }
         }
 
     }

@@ -559,7 +559,7 @@ namespace Falcon_Profiler
         #region POTS
         public static void savePotsSettings(NVRAM_Structure nvram_data, leoComms serialcomm,Boolean saveOnlyModified)
         {
-            saveGenericSettings(nvram_data, serialcomm,true,NVRAM_Section.Pots);
+            saveGenericSettings(nvram_data, serialcomm, saveOnlyModified, NVRAM_Section.Pots);
         }
         #endregion
 
@@ -709,6 +709,8 @@ namespace Falcon_Profiler
                         serialcomm.sendCommand(tmpSet, global.Result_OK, 1000, ref response);
                     }
                     summary += tmpSet + Environment.NewLine;
+                    // Items the unit refused are listed as saveGenericSettings lists them.
+                    if (isEmpty) MessageBox.Show("The following settings could not be saved" + Environment.NewLine + Environment.NewLine + empty + Environment.NewLine + Environment.NewLine + "While there was a problem in saving the above setting(s), all other values have been saved.", "Errors", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     serialcomm.disconnect();
                 }

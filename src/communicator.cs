@@ -55,6 +55,11 @@ namespace Falcon_Profiler
 #endif
                 return true;
             }
+            catch (TimeoutException)
+            {
+                // A read that times out leaves the port open, so the caller can read again.
+                return false;
+            }
             catch
             {
                 try { if (sp.IsOpen) sp.Close(); }
@@ -80,13 +85,13 @@ namespace Falcon_Profiler
         {
             if (writeCommand(command, "\r", 500, ref result, sp))
             {
-                if (result.Contains("["))
+                if (result.Contains("[") && result.IndexOf(']') > result.IndexOf('['))
                 {
                     int startIndex = result.IndexOf('[') + 1;
                     int endIndex = result.IndexOf(']');
                     result = result.Substring(startIndex, (endIndex - startIndex));
                     string cfg = "";
-                    for (int i = 0; i < result.Length; i += 2)
+                    for (int i = 0; i + 1 < result.Length; i += 2)
                     {
                         cfg += Char.ConvertFromUtf32(Convert.ToInt32(result.Substring(i, 2), 16)).ToString(); 
                     }
@@ -182,7 +187,7 @@ return true;
             int base_addr = 0;
             extOffset = 0;
             lowAddress = 0xffffffff;
-            System.IO.StreamReader file;
+            System.IO.StreamReader file = null;
             string hex_line;
 
             int productID;
@@ -294,6 +299,7 @@ return true;
                 }
                 catch (Exception e)
                 {
+                    if (file != null) file.Close();
                     responceBack = "ERROR: Programming FAILED " + e.Message;
                     return false;
                 }
@@ -355,7 +361,7 @@ return true;
 
                 DateTime lastConnection = DateTime.Now;
                 DateTime overalTimeStart = DateTime.Now;
-                maxPacketNum = (int)((highAddress - lowAddress) / bytes_per_block);
+                maxPacketNum = Math.Max(1, (int)((highAddress - lowAddress) / bytes_per_block));
 
                 while (true)
                 {

@@ -781,6 +781,7 @@ namespace Falcon_Profiler
                     // opposite extremes and are passed by ref to the reader.
                     if (!com_Protocol.readHexfile(hexFile, ref flash, ref lowAddress, ref highAddress, ref responceBack, ref CP_model_types))
                     {
+                        se.disconnect();
                         MessageBox.Show(responceBack, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         return false;
                     }

@@ -41,7 +41,7 @@ namespace Falcon_Profiler
 
         private void btnSendSMS_Click(object sender, EventArgs e)
         {
-            txtSMSDestnation.Text = txtSMSDestnation.Text.Trim();
+            txtSMSDestnation.Text = txtSMSDestnation.Text.Trim().Replace(" ", "");
             txtNewSMS.Text = txtNewSMS.Text.Trim();
             if (txtSMSDestnation.Text.Length < 1)
             {

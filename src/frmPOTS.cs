@@ -53,11 +53,12 @@ namespace Falcon_Profiler
         {
             frmTimeouts timeouts = new frmTimeouts(ref potsData);
             timeouts.ShowDialog();
+            timeouts.Dispose();
         }
 
         /// <summary>
-        /// Returns the text between the first '(' and the last ')', e.g. "OK (12)" gives "12". With
-        /// neither bracket present both indexes are -1 and the result is empty.
+        /// Returns the text between the first '(' and the last ')', e.g. "OK (12)" gives "12". Without
+        /// a '(' before a ')' the result is empty.
         /// </summary>
         private string parseResult(string unitData)
         {
@@ -65,7 +66,7 @@ namespace Falcon_Profiler
             start = unitData.IndexOf('(');
             end = unitData.LastIndexOf(')');
 
-            if (start - end != 0)
+            if (start != -1 && end > start)
             {
                 return unitData.Substring(start + 1, end - start - 1);
             }
@@ -79,6 +80,7 @@ namespace Falcon_Profiler
         {
             frmTones tones = new frmTones(ref potsData);
             tones.ShowDialog();
+            tones.Dispose();
         }
 
         private void enableButtons()
@@ -174,6 +176,7 @@ namespace Falcon_Profiler
         {
             frmPhoneNumbers phoneNumbers = new frmPhoneNumbers(ref potsData);
             phoneNumbers.ShowDialog();
+            phoneNumbers.Dispose();
         }
 
 
@@ -181,6 +184,7 @@ namespace Falcon_Profiler
         {
             frmGains gains = new frmGains(ref potsData);
             gains.ShowDialog();
+            gains.Dispose();
         }
         
     }

@@ -91,11 +91,11 @@ namespace Falcon_Profiler
                 {
                     txtSMSDestnation.Text = new_table.Rows[0]["from"].ToString();
                     double doubleVal = -1;
-                    // When replying, a sender that parses as a number and does not start with "00"
-                    // gets a '+' in front. For example, "441234" becomes "+441234".
+                    // When replying, a sender that parses as a number and starts with neither "00"
+                    // nor '+' gets a '+' in front. For example, "441234" becomes "+441234".
                     if (double.TryParse(new_table.Rows[0]["from"].ToString(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out doubleVal))
                     {
-                        if (!new_table.Rows[0]["from"].ToString().StartsWith("00"))
+                        if (!new_table.Rows[0]["from"].ToString().StartsWith("00") && !new_table.Rows[0]["from"].ToString().StartsWith("+"))
                         {
                             txtSMSDestnation.Text = "+" + new_table.Rows[0]["from"].ToString();
                         }
@@ -273,9 +273,9 @@ namespace Falcon_Profiler
                             //Convert it back to a string again.
                             toBeEncoded = encodingUTF8.GetString(dataToSend);
 
-                            // Command layout: the destination comes after "--", then one space,
-                            // then the message text, unquoted.
-                            string command = "SMS -s -- " + txtSMSDestnation.Text + " " + toBeEncoded;
+                            // Command layout: the destination, without spaces, comes after "--",
+                            // then one space, then the message text, unquoted.
+                            string command = "SMS -s -- " + txtSMSDestnation.Text.Replace(" ", "") + " " + toBeEncoded;
                             if (!serialcomm.sendCommand(command, @global.Result_OK, 5000, ref ret, false, false))
                             {
                                 error = true;
@@ -283,10 +283,12 @@ namespace Falcon_Profiler
 
                             serialcomm.disconnect();
                         }
+                        else error = true;
                     }
                     catch
                     {
                         serialcomm.disconnect();
+                        error = true;
                     }
 
                     commonFunctions.disableWaitPanel(wPanel, this);
@@ -450,11 +452,11 @@ namespace Falcon_Profiler
                                     isPlusExist = ending_string.StartsWith("+");
                                     if (isPlusExist) ending_string = ending_string.Substring(1, ending_string.Length - 1);
                                     // For example, "Hi there +123456" gives the sender "+123456"
-                                    // and the message "Hi there".
+                                    // and the message "Hi there"; "Hi 123456" gives "123456".
                                     if (long.TryParse(ending_string, out i))
                                     {
                                         //phone
-                                        if (isPlusExist) from_temp = ending_string.Insert(0, "+");
+                                        from_temp = isPlusExist ? ending_string.Insert(0, "+") : ending_string;
                                         message_temp = message_temp.Substring(0, index);
                                     }
                                     else
@@ -497,10 +499,12 @@ namespace Falcon_Profiler
                         dgInbox.Refresh();
                     }
                 }
+                else error = true;
             }
             catch
             {
                 serialcomm.disconnect();
+                error = true;
             }
             return !error;
         }
@@ -539,10 +543,12 @@ namespace Falcon_Profiler
                     }
                     serialcomm.disconnect();
                 }
+                else error = true;
                 serialcomm.disconnect();
             }
             catch
             {
+                error = true;
             }
             commonFunctions.disableWaitPanel(wPanel, this);
             if (error) MessageBox.Show("Could not delete the SMS at the moment, please wait for some time and try again", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

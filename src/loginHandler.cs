@@ -100,13 +100,14 @@ namespace Falcon_Profiler
                         if (comport.Contains("Data Port"))
                             beamDataPortFound = true;
                         if (comport.ToLower().Contains("Config PORT".ToLower()))
-                            beamDataPortFound = true;
+                            beamConfigPortFound = true;
                         if (comport.ToLower().Contains("Command PORT".ToLower()))
-                            beamDataPortFound = true;
+                            beamCommandPortFound = true;
                     }
                 }
-                // Holds when no Beam name has "Application Port" but one has "Data Port", or a
-                // Config or Command port text matched case-insensitively.
+                // Holds when no Beam name has "Application Port" but one has "Data Port"; the
+                // second check holds when a Command port shows without a Config port (both texts
+                // matched case-insensitively).
                 if (comPortFound==false && beamDataPortFound==true)//not in upgrade mode assume user have connected all the ports                    
                 {
                     if(selectcommPort(serComm)!=-1)
@@ -189,11 +190,12 @@ namespace Falcon_Profiler
                 if (classNode == null)
                     return false;
 
+                using (classNode)
                 foreach (string subKeyPath in classNode.GetSubKeyNames())
                 {
                     try
                     {
-                        Microsoft.Win32.RegistryKey subNode = localMachine.OpenSubKey(keyPath + "\\" + subKeyPath);
+                        using (Microsoft.Win32.RegistryKey subNode = localMachine.OpenSubKey(keyPath + "\\" + subKeyPath))
                         foreach (string keyName in subNode.GetValueNames())
                         {
                             if (subNode.GetValue(keyName).ToString().ToLower().Contains(drviceID.ToLower()))
@@ -225,9 +227,9 @@ namespace Falcon_Profiler
                 m_Path.RelativePath = "Win32_PnPentity";
                 using (m_Class = new System.Management.ManagementClass(new System.Management.ManagementScope(m_Path), m_Path, new System.Management.ObjectGetOptions(null, new TimeSpan(0, 0, 0, 2), true)))
                 {
-                    System.Management.ManagementObjectCollection col = m_Class.GetInstances();
-
+                    using (System.Management.ManagementObjectCollection col = m_Class.GetInstances())
                     foreach (System.Management.ManagementObject mo in col)
+                    using (mo)
                     {
                         try
                         {
@@ -271,8 +273,8 @@ namespace Falcon_Profiler
         /// <summary>
         /// Picks the installer by process bitness: IntPtr.Size is 4 in a 32-bit process, so the
         /// 32bit file runs even on 64-bit Windows. On Yes it shows a status, runs the installer to
-        /// completion and then waits six more seconds. Declining or any exception returns without
-        /// installing.
+        /// completion and then waits six more seconds. Declining returns without installing; an
+        /// exception, such as a missing installer, is shown.
         /// </summary>
         public static void insatllDrivers(Panel waitPan)
         {
@@ -294,7 +296,10 @@ namespace Falcon_Profiler
                     sleep(6000);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("The USB driver could not be installed" + Environment.NewLine + Environment.NewLine + ex.Message, "USB driver", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>

@@ -62,7 +62,7 @@ namespace Falcon_Profiler
             msg_len = utf8Message.Length;
             
            // A trailing carriage return is left out of the 7-bit attempt.
-           if (utf8Message[msg_len-1] == 13) // if the last character is carriage return remove it
+           if (msg_len > 0 && utf8Message[msg_len-1] == 13) // if the last character is carriage return remove it
            {
                msg_len--;
            }
@@ -95,6 +95,9 @@ namespace Falcon_Profiler
                 res = res + "00"; //KEEP the standard 7 bit
 
             }
+            // A message that does not fit one SMS, or that neither coding takes, is not sent.
+            if (result != SMS_ENCODE_RESULT.SMS_ENCODE_RESULT_OK)
+                return false;
                       
             // FF is the largest relative validity period.
             res = res + "FF"; //VALIDITY PERIOD
@@ -219,6 +222,7 @@ namespace Falcon_Profiler
 
                         octet &= 0xff;
                         p_dest = p_dest +  octet.ToString("X2"); 
+                        octets++;
                         octets_remaining -= 8;
 
                         octet = (int) (septet >> (7 - octets_remaining));
@@ -287,7 +291,7 @@ namespace Falcon_Profiler
                         if (len > maxOctets - 4)
                             return SMS_ENCODE_RESULT.SMS_ENCODE_RESULT_TOO_LONG;
 
-                        high_surrogate = (ushort)(((point >> 10 & 0x3FF) + 0xD800));
+                        high_surrogate = (ushort)((((point - 0x10000) >> 10 & 0x3FF) + 0xD800));
 
                         p_dest = p_dest + (high_surrogate / 0x100).ToString("X2");
                         len++;

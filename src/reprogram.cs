@@ -190,8 +190,9 @@ namespace Falcon_Profiler
                 catch (Exception ex)
                 {
                     // Any exception from saving settings, the reprogram request or the port search
-                    // is appended to a log file in the startup folder. Afterwards the controls are
-                    // restored just as after a failed upgrade.
+                    // is shown and appended to a log file in the startup folder. Afterwards the
+                    // controls are restored just as after a failed upgrade.
+                    MessageBox.Show("ERROR: An error occurred while programming the unit" + Environment.NewLine + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     using (StreamWriter sw = File.AppendText(Application.StartupPath + "/falcon.log"))
                     {
                         sw.WriteLine("Exception while upgrading firmware");
@@ -290,8 +291,9 @@ namespace Falcon_Profiler
                         //Read and parse hexfile - prompt user saying bad hex file
                         if (!com_Protocol.readHexfile(hexFile, ref flash, ref lowAddress, ref highAddress, ref responceBack, ref dataAvailabilityMask))
                         {
-                            // The message text comes from readHexfile; the method returns before
-                            // any compatibility check or write to the unit.
+                            // The message text comes from readHexfile; the method releases the
+                            // port and returns before any compatibility check or write to the unit.
+                            se.disconnect();
                             MessageBox.Show(responceBack, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return false;
                         }
@@ -443,7 +445,7 @@ namespace Falcon_Profiler
 
             // Keeps pumping messages after the result message closes, and the form stays up until
             // the loop ends.
-            while (DateTime.Now.Subtract(timer1).Seconds < 15)//wait for 15 secs
+            while (DateTime.Now.Subtract(timer1).TotalSeconds < 15)//wait for 15 secs
                 Application.DoEvents();
             return cmdSucceed;
         }
@@ -508,11 +510,13 @@ namespace Falcon_Profiler
 
         private void configureNselectMainpan()
         {
-            // Clearing removes the designer's "Latest …" entries and sets the index to -1, so the
-            // next SelectedIndex assignment raises SelectedIndexChanged.
+            // Clearing removes the designer's "Latest …" entries and sets the index to -1. The
+            // index handler is off while the list is refilled, so selectMainPan runs once, at the
+            // end.
             cmbTerminalSelector.Items.Clear();
 
             IsatDock_Model_Types isatDockModel = getUnitModel();
+            cmbTerminalSelector.SelectedIndexChanged -= cmbTerminalSelector_SelectedIndexChanged;
             if (isatDockModel == IsatDock_Model_Types.None)
             {
                 cmbTerminalSelector.Items.Add("IsatDock LITE firmware");
@@ -525,8 +529,7 @@ namespace Falcon_Profiler
                 cmbTerminalSelector.Items.Add("Terra 400 firmware");
                 cmbTerminalSelector.Items.Add("Custom firmware");
                 // Custom is the last of the nine entries (index 8), so an unknown unit starts on
-                // the file picker. The index change already runs selectMainPan once, before the
-                // call at the end of this method.
+                // the file picker.
                 cmbTerminalSelector.SelectedIndex = cmbTerminalSelector.Items.Count - 1;
 
             }
@@ -544,6 +547,7 @@ namespace Falcon_Profiler
                 cmbTerminalSelector.SelectedIndex = 0;
             }
 
+            cmbTerminalSelector.SelectedIndexChanged += cmbTerminalSelector_SelectedIndexChanged;
             selectMainPan();
         }
 

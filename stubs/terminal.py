@@ -8,7 +8,7 @@ bootloaders and its flash, and answers the program's commands from that state. A
 it writes its state to terminal_state.json in the same folder, so tests can see what it holds.
 
   python3 stubs/terminal.py --dir DIR [--com 5] [--mode normal|low|high] [--boot-version 2.5]
-                            [--config TEXT]
+                            [--config TEXT] [--busy SECONDS]
 It prints "ready COM<n>" once the port is there. When MONO_REGISTRY_PATH is set, it also puts its USB
 driver's class key in that registry, as an installed driver would.
 """
@@ -105,14 +105,15 @@ def decode_pdu(pdu):
 class Terminal:
     def __init__(self, args):
         self.dir, self.com = os.path.abspath(args.dir), args.com
-        self.mode = args.mode
+        self.mode, self.busy = args.mode, args.busy
         self.boot = {"low": args.boot_version, "high": "2.6"}
         self.config = {"0": args.config, "1": ""}
         self.params = {p[1]: list(p) for p in PARAMETERS}
         self.order = [p[1] for p in PARAMETERS]
         self.inbox = [["1", "+447700900123", "1700000000", "-1", "Hello from the terminal"],
                       ["2", "447700900456", "1700000600", "34,1,2", "This message came in two "],
-                      ["3", "447700900456", "1700000610", "34,2,2", "segments and is shown joined."]]
+                      ["3", "447700900456", "1700000610", "34,2,2", "segments and is shown joined."],
+                      ["4", "Web text", "1700001200", "-1", "Call me back 447700900789"]]
         self.outbox, self.parts = [], {}
         self.imei, self.firmware = "300234010123450", "5.2.31"
         self.flash = {}
@@ -255,7 +256,10 @@ class Terminal:
         if line.startswith("FWUP START "):
             low, high, crc = (int(v, 16) for v in line[11:].split())
             self.upload = {"low": low, "high": high, "crc": crc, "size": 1024, "data": {}}
-            return "FWUP BLOCKSIZE=1024\rFWUP REQUEST=0\r"
+            # Erasing the flash keeps the unit busy before it asks for the first block.
+            self.write("FWUP BLOCKSIZE=1024\r")
+            time.sleep(self.busy)
+            return "FWUP REQUEST=0\r"
         if line.startswith("FWUP BLOCK ") and self.upload:
             return self.block(line[11:])
         return "FWUP UNKNOWN COMMAND\r" if line else ""
@@ -331,6 +335,7 @@ def main():
     parser.add_argument("--mode", default="normal", choices=["normal", "low", "high"])
     parser.add_argument("--boot-version", default="2.5")
     parser.add_argument("--config", default="2,MDL=1D,SER=BT-0042,KEY=3,UT=1700000000")
+    parser.add_argument("--busy", type=float, default=0, help="seconds a flash erase takes")
     Terminal(parser.parse_args()).run()
 
 

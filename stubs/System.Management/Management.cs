@@ -65,7 +65,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private List<ManagementObject> instances;
 
@@ -78,9 +78,13 @@ namespace System.Management
         {
             return instances.GetEnumerator();
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObject
+    public class ManagementObject : IDisposable
     {
         public PropertyDataCollection Properties { get; private set; }
 
@@ -90,6 +94,10 @@ namespace System.Management
             Properties.values["Name"] = fields[0];
             Properties.values["DeviceID"] = fields[1];
             Properties.values["ClassGuid"] = fields[2];
+        }
+
+        public void Dispose()
+        {
         }
     }
 

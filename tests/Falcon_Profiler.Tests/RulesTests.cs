@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using Xunit;
 
@@ -28,6 +29,13 @@ namespace Falcon_Profiler.Tests
             Assert.Equal(132, myPDU.getPudLength(cyrillic));
             byte[] gsm = Encoding.UTF8.GetBytes(new string('a', 70));
             Assert.Equal(70, myPDU.getPudLength(gsm));
+        }
+
+        [Fact]
+        public void EncoderRefusesATextThatDoesNotFitOneMessage()
+        {
+            Assert.False(new myPDU().encodeSMS("441234567", Encoding.UTF8.GetBytes(new string('a', 161)), 1, 1));
+            Assert.False(new myPDU().encodeSMS("441234567", Encoding.UTF8.GetBytes(string.Concat(Enumerable.Repeat("😀", 36))), 1, 1));
         }
 
         [Fact]

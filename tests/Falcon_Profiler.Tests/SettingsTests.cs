@@ -54,6 +54,12 @@ namespace Falcon_Profiler.Tests
                 Assert.Equal("7", unit.Parameter("TV"));
                 Assert.Equal("12", unit.Parameter("GE"));
                 Assert.False(frmPOTS.isPostsModified);
+
+                NVRAM_Structure.NVRAMitemStruct ring = (NVRAM_Structure.NVRAMitemStruct)table.hashNVRAM["TR"];
+                ring.Value = "2";
+                table.hashNVRAM["TR"] = ring;
+                commonFunctions.savePotsSettings(table, link, false);
+                Assert.Equal("2", unit.Parameter("TR"));
             });
         }
 

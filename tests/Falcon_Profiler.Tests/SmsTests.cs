@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -45,20 +46,24 @@ namespace Falcon_Profiler.Tests
             {
                 frmSMS sms = openSms();
                 DataGridView grid = Ui.Field<DataGridView>(sms, "dgInbox");
-                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(3, grid.Rows.Count);
                 int joined = rowOf(grid, "447700900456");
                 Assert.Equal("This message came in two segments and is shown joined.", grid.Rows[joined].Cells["Message"].Value);
+                Assert.Equal("Call me back", grid.Rows[rowOf(grid, "447700900789")].Cells["Message"].Value);
 
-                Ui.On<frmReadSMS>(read => ((Button)Ui.Find(read, "btnReply")).PerformClick());
-                grid.CurrentCell = grid.Rows[joined].Cells["View Message"];
-                Ui.Call(sms, "dgInbox_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["View Message"].Index, joined));
-                Assert.Equal("+447700900456", Ui.Field<TextBox>(sms, "txtSMSDestnation").Text);
+                foreach (string from in new[] { "447700900456", "+447700900123" })
+                {
+                    Ui.On<frmReadSMS>(read => ((Button)Ui.Find(read, "btnReply")).PerformClick());
+                    grid.CurrentCell = grid.Rows[rowOf(grid, from)].Cells["View Message"];
+                    Ui.Call(sms, "dgInbox_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["View Message"].Index, rowOf(grid, from)));
+                    Assert.Equal("+" + from.TrimStart('+'), Ui.Field<TextBox>(sms, "txtSMSDestnation").Text);
+                }
 
                 int first = rowOf(grid, "+447700900123");
                 grid.CurrentCell = grid.Rows[first].Cells["Date"];
                 Ui.Click(sms, "btnDelete_Click");
                 Assert.Contains("Message deleted successfully", Ui.Messages);
-                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(2, grid.Rows.Count);
                 Assert.DoesNotContain("1", ((ArrayList)unit.State()["inbox"]).Cast<string>());
             });
         }
@@ -81,7 +86,7 @@ namespace Falcon_Profiler.Tests
         [Fact]
         public void TextOutsideTheGsmAlphabetGoesAsALongMessageInParts()
         {
-            string text = string.Concat(Enumerable.Repeat("Привет, мир! ", 8)).Trim();
+            string text = string.Concat(Enumerable.Repeat("Привет, мир! ", 8)).Trim() + " 😀";
             Ui.Answer("long message method", "Yes");
             Ui.Run(() =>
             {
@@ -99,7 +104,7 @@ namespace Falcon_Profiler.Tests
                 Assert.True(sent);
                 Assert.Contains("SMS has been queued to be sent", Ui.Messages);
                 Assert.Equal("00441234567", lastSent()["to"]);
-                Assert.Equal(text, lastSent()["text"]);
+                Assert.Equal(text, (string)lastSent()["text"], StringComparer.Ordinal);
             });
         }
 
@@ -139,6 +144,26 @@ namespace Falcon_Profiler.Tests
                 Ui.Click(longMessage, "btnSendSMS_Click");
                 Assert.Equal(new[] { "Incorrect SMS destination", "Incorrect SMS content", "Incorrect SMS destination" }, Ui.Messages);
                 Assert.Empty((ArrayList)unit.State()["outbox"]);
+            });
+        }
+
+        [Fact]
+        public void ListSendAndDeleteReportAnUnreachableUnit()
+        {
+            Ui.Run(() =>
+            {
+                frmSMS sms = openSms();
+                DataGridView grid = Ui.Field<DataGridView>(sms, "dgInbox");
+                grid.CurrentCell = grid.Rows[rowOf(grid, "+447700900123")].Cells["Date"];
+                unit.StopTerminal();
+                Ui.Field<TextBox>(sms, "txtSMSDestnation").Text = "+441234567";
+                Ui.Field<TextBox>(sms, "txtNewSMS").Text = "Hello";
+                Ui.Click(sms, "btnSendSMS_Click");
+                Ui.Click(sms, "btnDelete_Click");
+                Ui.Click(sms, "btnRetrieveSMS_Click");
+                Assert.Equal(new[] { "SMS could not be sent", "Are you sure you wish to delete this message",
+                    "Could not delete the SMS at the moment, please wait for some time and try again" }, Ui.Messages.Take(3));
+                Assert.StartsWith("Could not retrieve SMS at the moment", Ui.Messages.Last());
             });
         }
 

@@ -40,6 +40,15 @@ namespace Falcon_Profiler.Tests
             terminal = start("terminal.py", "--dir \"" + Folder + "\" " + args);
         }
 
+        /// <summary>
+        /// Stops the terminal stand-in, as when the unit is unplugged.
+        /// </summary>
+        public void StopTerminal()
+        {
+            terminal.Kill();
+            terminal.WaitForExit();
+        }
+
         public Dictionary<string, object> State()
         {
             return new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(File.ReadAllText(Path.Combine(Folder, "terminal_state.json")));

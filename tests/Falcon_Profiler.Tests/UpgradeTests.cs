@@ -35,7 +35,7 @@ namespace Falcon_Profiler.Tests
         [Fact]
         public void FirmwareUpgradeFindsTheModelAndUploadsTheImage()
         {
-            unit.StartTerminal();
+            unit.StartTerminal("--busy 3");
             string image = HexImage.Write("marine.hex", 0x10000, 0xC00, 0x1D);
             Ui.Run(() =>
             {
@@ -54,7 +54,7 @@ namespace Falcon_Profiler.Tests
         }
 
         [Fact]
-        public void IncompatibleOrBadFileIsRefusedAndAnOldBootloaderOpensItsUpgrade()
+        public void IncompatibleOrBadFileIsRefusedASmallOneIsTakenAndAnOldBootloaderOpensItsUpgrade()
         {
             unit.StartTerminal();
             string oceana = HexImage.Write("oceana.hex", 0x10000, 0xC00, 0x30);
@@ -69,8 +69,13 @@ namespace Falcon_Profiler.Tests
                 Ui.Field<TextBox>(upgrade, "txtFirmwareLocation").Text = bad;
                 Ui.Click(upgrade, "startBTN_Click");
                 Assert.StartsWith("ERROR: Programming FAILED", Ui.Messages.Last());
+                Assert.False(((Dictionary<string, object>)unit.State()["flash"]).ContainsKey("application"));
+                // An image smaller than one block goes in one.
+                Ui.Field<TextBox>(upgrade, "txtFirmwareLocation").Text = HexImage.Write("small.hex", 0x10000, 0x90, 0x1D);
+                Ui.Click(upgrade, "startBTN_Click");
+                Assert.Contains("Firmware has successfully been upgraded", Ui.Messages);
             });
-            Assert.False(((Dictionary<string, object>)unit.State()["flash"]).ContainsKey("application"));
+            Assert.Equal(0x10090, flash("application")["high"]);
 
             unit.StartTerminal("--mode low --boot-version 2.0");
             Ui.Run(() =>

@@ -121,6 +121,13 @@ namespace Falcon_Profiler.Tests
                 Assert.DoesNotContain(Ui.Messages, m => m.Contains("turn ON Tracking"));
                 next(wizard);
                 Assert.True(wizard.IsDisposed);
+
+                NVRAM_Structure.NVRAMitemStruct period = (NVRAM_Structure.NVRAMitemStruct)table.hashNVRAM["E3 [000]"];
+                period.Value = "10";
+                table.hashNVRAM["E3 [000]"] = period;
+                commonFunctions.saveTrackingSettings(table, link, true);
+                Assert.StartsWith("The following settings could not be saved", Ui.Messages.Last());
+                Assert.Contains("TAG:E3 [000]", Ui.Messages.Last());
             });
         }
 
