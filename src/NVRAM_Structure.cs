@@ -59,20 +59,20 @@ namespace Falcon_Profiler
             NVRAM.Clear();
             hashNVRAM.Clear();
 
-            string xmlstring = getXmlList(serialcomm);
+            string list = getList(serialcomm);
 
-            // An empty reply covers both a failed send and an exception inside getXmlList.
-            if (xmlstring == "") return NVRAMxmlStatus.Failed;
+            // An empty reply covers both a failed send and an exception inside getList.
+            if (list == "") return NVRAMxmlStatus.Failed;
             else
             {
                 try
                 {
                     // A reply may start with one or more "OK" echoes. Each one is removed so that
                     // the first record starts cleanly.
-                    xmlstring = xmlstring.ToString();
-                    while (xmlstring.StartsWith("OK")) xmlstring = xmlstring.Remove(0, 2);
+                    list = list.ToString();
+                    while (list.StartsWith("OK")) list = list.Remove(0, 2);
 
-                    string[] items = xmlstring.Split('\r');
+                    string[] items = list.Split('\r');
 
                     foreach (string singleItem in items)
                     {
@@ -81,8 +81,8 @@ namespace Falcon_Profiler
                         if (singleItem.Length < 10) continue;
                         string secname = "";
                         NVRAM_DataTypes datatype = NVRAM_DataTypes.Other;
-                        string desc = "";
-                        string tag = "";
+                        string defaultVal = "";
+                        string currVal = "";
                         string varname = "";
                         double minval = 0;
                         double maxval = 0;
@@ -92,9 +92,9 @@ namespace Falcon_Profiler
                         // the catch then abandons the whole list with Failed.
                         string[] attributes = singleItem.Split(new string[] { "::" }, StringSplitOptions.None);
                         secname = attributes[0];
-                        tag = attributes[6];
+                        currVal = attributes[6];
                         varname = attributes[1];
-                        desc = attributes[5];
+                        defaultVal = attributes[5];
                         // If a bound does not parse, it stays 0.
                         double.TryParse(attributes[3], NumberStyles.Number, CultureInfo.InvariantCulture, out minval);
                         double.TryParse(attributes[4], NumberStyles.Number, CultureInfo.InvariantCulture, out maxval);
@@ -114,10 +114,9 @@ namespace Falcon_Profiler
                         // When a variable name appears twice, only its first record is kept.
                         if (!hashNVRAM.ContainsKey(varname))
                         {
-                            // Arguments go in by position. The section field lands in Name, the
-                            // tag field in Value, the variable name in TAG and the description in
-                            // DefaultVal.
-                            NVRAMitemStruct item = new NVRAMitemStruct(secname, tag, varname, minval, maxval, validate, desc, datatype);
+                            // Arguments go in by position. The section field lands in Name and the
+                            // variable name in TAG.
+                            NVRAMitemStruct item = new NVRAMitemStruct(secname, currVal, varname, minval, maxval, validate, defaultVal, datatype);
                             NVRAM.Add(item);
                             hashNVRAM.Add(varname, item);
                         }
@@ -143,7 +142,7 @@ namespace Falcon_Profiler
             }
         }
 
-        private string getXmlList(leoComms serialcomm)
+        private string getList(leoComms serialcomm)
         {
             string output;
             

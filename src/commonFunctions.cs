@@ -163,21 +163,21 @@ namespace Falcon_Profiler
                 }
                 if (c is ComboBox)
                 {
-                    ComboBox myTextBox = (ComboBox)c;
+                    ComboBox myComboBox = (ComboBox)c;
                     try
                     {
-                        NVRAM_Structure.NVRAMitemStruct nvram_data = (NVRAM_Structure.NVRAMitemStruct)potsData.hashNVRAM[myTextBox.Tag.ToString()];
+                        NVRAM_Structure.NVRAMitemStruct nvram_data = (NVRAM_Structure.NVRAMitemStruct)potsData.hashNVRAM[myComboBox.Tag.ToString()];
                         int tmp = 0;
                         int.TryParse(nvram_data.Value,out tmp);
                         // FindString matches by prefix, so item texts must begin with the stored
                         // number. The first item that starts with those digits is selected. A
                         // non-numeric value parses as 0. When nothing matches, the first item is
                         // used, and an empty combo box throws and is skipped.
-                        int selindex = myTextBox.FindString(tmp.ToString());
-                        if (selindex != -1) myTextBox.SelectedIndex = selindex;
-                        else myTextBox.SelectedIndex = 0;
+                        int selindex = myComboBox.FindString(tmp.ToString());
+                        if (selindex != -1) myComboBox.SelectedIndex = selindex;
+                        else myComboBox.SelectedIndex = 0;
                         nvram_data.InUse = true;
-                        potsData.hashNVRAM[myTextBox.Tag.ToString()] = nvram_data;
+                        potsData.hashNVRAM[myComboBox.Tag.ToString()] = nvram_data;
                     }
                     catch
                     {
@@ -185,20 +185,20 @@ namespace Falcon_Profiler
                 }
                 if (c is CheckBox)
                 {
-                    CheckBox myTextBox = (CheckBox)c;
+                    CheckBox myCheckBox = (CheckBox)c;
                     try
                     {
-                        NVRAM_Structure.NVRAMitemStruct nvram_data = (NVRAM_Structure.NVRAMitemStruct)potsData.hashNVRAM[myTextBox.Tag.ToString()];
+                        NVRAM_Structure.NVRAMitemStruct nvram_data = (NVRAM_Structure.NVRAMitemStruct)potsData.hashNVRAM[myCheckBox.Tag.ToString()];
                         int tmp = 0;
                         int.TryParse(nvram_data.Value,out tmp);
                         // Only a stored value of exactly 1 checks the box. Any other value,
                         // including text that does not parse, clears it.
                         if (tmp == 1)
-                            myTextBox.Checked = true;
+                            myCheckBox.Checked = true;
                         else
-                            myTextBox.Checked = false;
+                            myCheckBox.Checked = false;
                         nvram_data.InUse = true;
-                        potsData.hashNVRAM[myTextBox.Tag.ToString()] = nvram_data;
+                        potsData.hashNVRAM[myCheckBox.Tag.ToString()] = nvram_data;
                     }
                     catch
                     {
@@ -297,15 +297,15 @@ namespace Falcon_Profiler
 
                 if (c is ComboBox)
                 {
-                    ComboBox myTextBox = (ComboBox)c;
+                    ComboBox myComboBox = (ComboBox)c;
                     try
                     {
-                        NVRAM_Structure.NVRAMitemStruct nvram_data = (NVRAM_Structure.NVRAMitemStruct)potsData.hashNVRAM[myTextBox.Tag.ToString()];
+                        NVRAM_Structure.NVRAMitemStruct nvram_data = (NVRAM_Structure.NVRAMitemStruct)potsData.hashNVRAM[myComboBox.Tag.ToString()];
                         // The item's text is saved. loadForm reads the number back from it, so
                         // item texts must start with the numeric value. Without a selection this
                         // throws and the item keeps its old value.
-                        nvram_data.Value = myTextBox.SelectedItem.ToString();
-                        potsData.hashNVRAM[myTextBox.Tag.ToString()] = nvram_data;
+                        nvram_data.Value = myComboBox.SelectedItem.ToString();
+                        potsData.hashNVRAM[myComboBox.Tag.ToString()] = nvram_data;
                     }
                     catch
                     {
@@ -313,16 +313,16 @@ namespace Falcon_Profiler
                 }
                 if (c is CheckBox)
                 {
-                    CheckBox myTextBox = (CheckBox)c;
+                    CheckBox myCheckBox = (CheckBox)c;
                     try
                     {
-                        NVRAM_Structure.NVRAMitemStruct nvram_data = (NVRAM_Structure.NVRAMitemStruct)potsData.hashNVRAM[myTextBox.Tag.ToString()];
+                        NVRAM_Structure.NVRAMitemStruct nvram_data = (NVRAM_Structure.NVRAMitemStruct)potsData.hashNVRAM[myCheckBox.Tag.ToString()];
                         // Saved as "1"/"0", matching the rule loadForm uses to check the box.
-                        if (myTextBox.Checked)
+                        if (myCheckBox.Checked)
                             nvram_data.Value = "1";
                         else
                             nvram_data.Value = "0";
-                        potsData.hashNVRAM[myTextBox.Tag.ToString()] = nvram_data;
+                        potsData.hashNVRAM[myCheckBox.Tag.ToString()] = nvram_data;
                     }
                     catch
                     {
@@ -514,17 +514,17 @@ namespace Falcon_Profiler
                 }
                 if (c is ComboBox)
                 {
-                    ComboBox myTextBox = (ComboBox)c;
+                    ComboBox myComboBox = (ComboBox)c;
                     try
                     {
-                        NVRAM_Structure.NVRAMitemStruct nvram_data = (NVRAM_Structure.NVRAMitemStruct)potsData.hashNVRAM[myTextBox.Tag.ToString()];
+                        NVRAM_Structure.NVRAMitemStruct nvram_data = (NVRAM_Structure.NVRAMitemStruct)potsData.hashNVRAM[myComboBox.Tag.ToString()];
                         int tmp = 0;
                         int.TryParse(nvram_data.DefaultVal,out tmp);
-                        int selindex = myTextBox.FindString(tmp.ToString());
-                        if (selindex != -1) myTextBox.SelectedIndex = selindex;
-                        else myTextBox.SelectedIndex = 0;
+                        int selindex = myComboBox.FindString(tmp.ToString());
+                        if (selindex != -1) myComboBox.SelectedIndex = selindex;
+                        else myComboBox.SelectedIndex = 0;
                         nvram_data.InUse = true;
-                        potsData.hashNVRAM[myTextBox.Tag.ToString()] = nvram_data;
+                        potsData.hashNVRAM[myComboBox.Tag.ToString()] = nvram_data;
                     }
                     catch
                     {
@@ -532,18 +532,18 @@ namespace Falcon_Profiler
                 }
                 if (c is CheckBox)
                 {
-                    CheckBox myTextBox = (CheckBox)c;
+                    CheckBox myCheckBox = (CheckBox)c;
                     try
                     {
-                        NVRAM_Structure.NVRAMitemStruct nvram_data = (NVRAM_Structure.NVRAMitemStruct)potsData.hashNVRAM[myTextBox.Tag.ToString()];
+                        NVRAM_Structure.NVRAMitemStruct nvram_data = (NVRAM_Structure.NVRAMitemStruct)potsData.hashNVRAM[myCheckBox.Tag.ToString()];
                         int tmp = 0;
                         int.TryParse(nvram_data.DefaultVal,out tmp);
                         if (tmp == 1)
-                            myTextBox.Checked = true;
+                            myCheckBox.Checked = true;
                         else
-                            myTextBox.Checked = false;
+                            myCheckBox.Checked = false;
                         nvram_data.InUse = true;
-                        potsData.hashNVRAM[myTextBox.Tag.ToString()] = nvram_data;
+                        potsData.hashNVRAM[myCheckBox.Tag.ToString()] = nvram_data;
                     }
                     catch
                     {
@@ -590,8 +590,8 @@ namespace Falcon_Profiler
                 string response = "";
                 if (serialcomm.connect())
                 {
-                    bool isEmpty = false;
-                    string empty = "";
+                    bool hasFailures = false;
+                    string failures = "";
                     string cmdString = "SET ";
                     foreach (System.Collections.DictionaryEntry d in nvram_data.hashNVRAM)
                     {
@@ -611,15 +611,15 @@ namespace Falcon_Profiler
                             {
                                 if(tmpStruct.Value!="")
                                 {
-                                    isEmpty = true;
-                                    empty += " * " + tmpStruct.Name + " value:" + tmpStruct.Value + " TAG:" + tmpStruct.TAG + " Error:" + response + " MIN:" + tmpStruct.MinVal+" MAX:"+tmpStruct.MaxVal + Environment.NewLine;
+                                    hasFailures = true;
+                                    failures += " * " + tmpStruct.Name + " value:" + tmpStruct.Value + " TAG:" + tmpStruct.TAG + " Error:" + response + " MIN:" + tmpStruct.MinVal+" MAX:"+tmpStruct.MaxVal + Environment.NewLine;
                                 }
                             }
                         }
                     }
                     // All failures are reported in one message after the loop, before the link is
                     // closed.
-                    if (isEmpty)MessageBox.Show("The following settings could not be saved" + Environment.NewLine + Environment.NewLine + empty + Environment.NewLine + Environment.NewLine + "While there was a problem in saving the above setting(s), all other values have been saved.", "Errors", MessageBoxButtons.OK, MessageBoxIcon.Information);                    
+                    if (hasFailures)MessageBox.Show("The following settings could not be saved" + Environment.NewLine + Environment.NewLine + failures + Environment.NewLine + Environment.NewLine + "While there was a problem in saving the above setting(s), all other values have been saved.", "Errors", MessageBoxButtons.OK, MessageBoxIcon.Information);                    
                     serialcomm.disconnect();
                 }
             }
@@ -644,8 +644,8 @@ namespace Falcon_Profiler
                 string response = "";
                 if (serialcomm.connect())
                 {
-                    bool isEmpty = false;
-                    string empty = "";
+                    bool hasFailures = false;
+                    string failures = "";
                     string cmdString = "SET ";
                     string tmpSet = "";
                     // E2 is set to 0 before any tracking item is written. It is set to 1
@@ -678,8 +678,8 @@ namespace Falcon_Profiler
                             {
                                 if (tmpStruct.Value != "")
                                 {
-                                    isEmpty = true;
-                                    empty += " * " + tmpStruct.Name + " value:" + tmpStruct.Value + " TAG:" + tmpStruct.TAG + " Error:" + response + " MIN:" + tmpStruct.MinVal + " MAX:" + tmpStruct.MaxVal + Environment.NewLine;
+                                    hasFailures = true;
+                                    failures += " * " + tmpStruct.Name + " value:" + tmpStruct.Value + " TAG:" + tmpStruct.TAG + " Error:" + response + " MIN:" + tmpStruct.MinVal + " MAX:" + tmpStruct.MaxVal + Environment.NewLine;
                                 }
                             }
                             // The summary lists every command attempted, including ones the unit
@@ -699,8 +699,8 @@ namespace Falcon_Profiler
  
                         if (!serialcomm.sendCommand(tmpSet, global.Result_OK, 1000, ref response))
                         {
-                            isEmpty = true;
-                            empty += "Error While turning tracking ON" + Environment.NewLine;
+                            hasFailures = true;
+                            failures += "Error While turning tracking ON" + Environment.NewLine;
                         }
                     }
                     else
@@ -710,7 +710,7 @@ namespace Falcon_Profiler
                     }
                     summary += tmpSet + Environment.NewLine;
                     // Items the unit refused are listed as saveGenericSettings lists them.
-                    if (isEmpty) MessageBox.Show("The following settings could not be saved" + Environment.NewLine + Environment.NewLine + empty + Environment.NewLine + Environment.NewLine + "While there was a problem in saving the above setting(s), all other values have been saved.", "Errors", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (hasFailures) MessageBox.Show("The following settings could not be saved" + Environment.NewLine + Environment.NewLine + failures + Environment.NewLine + Environment.NewLine + "While there was a problem in saving the above setting(s), all other values have been saved.", "Errors", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     serialcomm.disconnect();
                 }

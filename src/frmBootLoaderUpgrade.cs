@@ -167,7 +167,7 @@ namespace Falcon_Profiler
 
         private bool startUpgradeProcess(Panel waitPan, bool quickUpgrade, ref string addErrorInfo)
         {
-            string b_modelNO = "";
+            string serialNum = "";
             BootLoaderMode currMode = BootLoaderMode.None;
 
             try
@@ -176,7 +176,7 @@ namespace Falcon_Profiler
 
                 double blVersion = -1;
                 int comm_Port = -1;
-                b_modelNO = "";
+                serialNum = "";
                 // This driver check runs on every upgrade, quick or not.
                 fw_task.checkAndInsatllDriver(waitPan, USBinstalledStatus.AIC, fw_task);
 
@@ -375,7 +375,7 @@ namespace Falcon_Profiler
                         return false;
                     }
 
-                    if (!GetSetConfiguration(ref modelNum, ref b_modelNO, comm_Port))
+                    if (!GetSetConfiguration(ref modelNum, ref serialNum, comm_Port))
                     {
                         MessageBox.Show("Error while setting configuration data" + System.Environment.NewLine + System.Environment.NewLine + "Cannot read configuration data", "Error while setting configuration data", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         addErrorInfo += "Unable to read configuration data in step 4";
@@ -384,8 +384,8 @@ namespace Falcon_Profiler
 
                     // global.IsatDockModel is set as a side effect of parseConfigData inside
                     // GetSetConfiguration, so the read must come before this save. The serial read
-                    // into b_modelNO is written back unchanged.
-                    if (!saveConfigData(global.IsatDockModel, b_modelNO, comm_Port))
+                    // into serialNum is written back unchanged.
+                    if (!saveConfigData(global.IsatDockModel, serialNum, comm_Port))
                     {
                         MessageBox.Show("Error while setting configuration data" + System.Environment.NewLine + System.Environment.NewLine + "Cannot set configuration data", "Error while setting configuration data", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         addErrorInfo += "Unable to set configuration data in step 4";
@@ -730,7 +730,7 @@ namespace Falcon_Profiler
                     MessageBox.Show("Cannot find the device. " + Environment.NewLine + Environment.NewLine + "Please make sure device is powered on and connected via USB cable then try again.", "Access Denied", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
-                    rsltFlg = executeBatchfile(commPort, firmwarePath, forceUpload, showError);
+                    rsltFlg = uploadHexFile(commPort, firmwarePath, forceUpload, showError);
 
                 // The progress bar is hidden and reset only on the normal path. After an exception
                 // it stays as it was.
@@ -747,7 +747,7 @@ namespace Falcon_Profiler
             return false;
         }
         
-        public bool executeBatchfile(int cp, string hexFile, bool forceUpload, bool showError)
+        public bool uploadHexFile(int cp, string hexFile, bool forceUpload, bool showError)
         {
             serial se = new serial("COM" + cp);
             bool cmdSucceed = false;
@@ -770,7 +770,7 @@ namespace Falcon_Profiler
                     long lowAddress = 0xffffffff;
                     int highAddress = 0x00000;
 
-                    List<short> CP_model_types = new List<short>();
+                    List<short> productIDs = new List<short>();
 
                     int i = 0;
                     for (; i < flash.Length; ++i)
@@ -779,14 +779,14 @@ namespace Falcon_Profiler
                     // The image is 0x80000 (524288) bytes, prefilled with 0xFF so addresses the
                     // hex file does not cover stay 0xFF. lowAddress and highAddress start at
                     // opposite extremes and are passed by ref to the reader.
-                    if (!com_Protocol.readHexfile(hexFile, ref flash, ref lowAddress, ref highAddress, ref responceBack, ref CP_model_types))
+                    if (!com_Protocol.readHexfile(hexFile, ref flash, ref lowAddress, ref highAddress, ref responceBack, ref productIDs))
                     {
                         se.disconnect();
                         MessageBox.Show(responceBack, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         return false;
                     }
 
-                    bool codeMatched = com_Protocol.isCompetibleFirmware(CP_model_types, se);
+                    bool codeMatched = com_Protocol.isCompetibleFirmware(productIDs, se);
                     bool upload = false;
 
                     if (codeMatched)

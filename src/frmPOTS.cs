@@ -10,7 +10,7 @@ namespace Falcon_Profiler
         /// Static, so the flag is shared by every instance of this form and outlives it. Only a
         /// save from this form clears it.
         /// </summary>
-        public static bool isPostsModified = false;
+        public static bool isPotsModified = false;
 
         private NVRAM_Structure potsData;
         private leoComms serialcomm;
@@ -37,7 +37,7 @@ namespace Falcon_Profiler
         private void btnClose_Click(object sender, EventArgs e)
         {
             // Prompt only when there are unsaved edits. Answering No closes without uploading.
-            if (isPostsModified)
+            if (isPotsModified)
             {
                 if (MessageBox.Show("You are about to exit out of POTS settings. You have made changes to these settings, do you wish for them to be uploaded to the unit now?", "caution", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
@@ -167,7 +167,7 @@ namespace Falcon_Profiler
             commonFunctions.savePotsSettings(potsData, serialcomm, true);           
             
             // Cleared once the save call returns, so closing afterwards no longer prompts.
-            isPostsModified = false;
+            isPotsModified = false;
             commonFunctions.disableWaitPanel(waitPanel, this);
             
         }

@@ -258,7 +258,7 @@ namespace Falcon_Profiler
         byte[] p_utf8, int utf8_len, int udh_len, int currNum, int totalMsg)
         {
             int len;
-            ushort high_surrogate;
+            ushort code_unit;
             uint point = 0;
             uint utf8_point = 0;
 
@@ -291,29 +291,29 @@ namespace Falcon_Profiler
                         if (len > maxOctets - 4)
                             return SMS_ENCODE_RESULT.SMS_ENCODE_RESULT_TOO_LONG;
 
-                        high_surrogate = (ushort)((((point - 0x10000) >> 10 & 0x3FF) + 0xD800));
+                        code_unit = (ushort)((((point - 0x10000) >> 10 & 0x3FF) + 0xD800));
 
-                        p_dest = p_dest + (high_surrogate / 0x100).ToString("X2");
+                        p_dest = p_dest + (code_unit / 0x100).ToString("X2");
                         len++;
-                        p_dest = p_dest + (high_surrogate % 0x100).ToString("X2");       
+                        p_dest = p_dest + (code_unit % 0x100).ToString("X2");       
                         len++;
 
                         
 
-                        high_surrogate = (ushort)(((point & 0x3FF) + 0xDC00));
-                        p_dest = p_dest + (high_surrogate / 0x100).ToString("X2");
+                        code_unit = (ushort)(((point & 0x3FF) + 0xDC00));
+                        p_dest = p_dest + (code_unit / 0x100).ToString("X2");
                         len++;
-                        p_dest = p_dest + (high_surrogate % 0x100).ToString("X2");
+                        p_dest = p_dest + (code_unit % 0x100).ToString("X2");
                         len++;
                        
                     }
                     else
                     {
-                        high_surrogate = (ushort)point;
+                        code_unit = (ushort)point;
                         
-                        p_dest = p_dest +  (high_surrogate / 0x100).ToString("X2");
+                        p_dest = p_dest +  (code_unit / 0x100).ToString("X2");
                         len++;
-                        p_dest = p_dest + (high_surrogate % 0x100).ToString("X2");
+                        p_dest = p_dest + (code_unit % 0x100).ToString("X2");
 
                         len++;
                       
@@ -325,10 +325,10 @@ namespace Falcon_Profiler
 
             if (utf8_point != 0)
             {
-                high_surrogate = (ushort)point;
-                p_dest = p_dest +  (high_surrogate / 0x100).ToString("X2");
+                code_unit = (ushort)point;
+                p_dest = p_dest +  (code_unit / 0x100).ToString("X2");
                 len++;
-                p_dest = p_dest +  (high_surrogate % 0x100).ToString("X2");
+                p_dest = p_dest +  (code_unit % 0x100).ToString("X2");
                 len++;
 
                 return SMS_ENCODE_RESULT.SMS_ENCODE_RESULT_BAD_ENCODING;

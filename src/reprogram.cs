@@ -281,15 +281,15 @@ namespace Falcon_Profiler
                         // are then passed to uploadHexToUnit as they are.
                         long lowAddress = 0xFFFFFFFF;
                         int highAddress = 0;
-                        // readHexfile fills this mask by ref; isCompetibleFirmware then reads it
-                        // to judge whether the file suits the unit.
-                        List<short> dataAvailabilityMask = new List<short>();
+                        // readHexfile fills the file's product IDs by ref; isCompetibleFirmware
+                        // then reads them to judge whether the file suits the unit.
+                        List<short> productIDs = new List<short>();
 
                         for (int ix = 0; ix < flash.Length; ix++)
                             flash[ix] = 0xFF;
 
                         //Read and parse hexfile - prompt user saying bad hex file
-                        if (!com_Protocol.readHexfile(hexFile, ref flash, ref lowAddress, ref highAddress, ref responceBack, ref dataAvailabilityMask))
+                        if (!com_Protocol.readHexfile(hexFile, ref flash, ref lowAddress, ref highAddress, ref responceBack, ref productIDs))
                         {
                             // The message text comes from readHexfile; the method releases the
                             // port and returns before any compatibility check or write to the unit.
@@ -305,7 +305,7 @@ namespace Falcon_Profiler
                         bool proceed = false;
                         if (com_Protocol.hasValidBootLoader(se))
                         {//Has valid bootloader.
-                            bool rv = com_Protocol.isCompetibleFirmware(dataAvailabilityMask, se);
+                            bool rv = com_Protocol.isCompetibleFirmware(productIDs, se);
                             if (rv) proceed = true;
 
                             if (!rv && !forceUpload)

@@ -111,7 +111,7 @@ namespace Falcon_Profiler
         /// </summary>
         protected virtual void saved()
         {
-            frmPOTS.isPostsModified = true;
+            frmPOTS.isPotsModified = true;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Falcon_Profiler.Tests
         {
             this.unit = unit;
             unit.StartTerminal();
-            frmPOTS.isPostsModified = false;
+            frmPOTS.isPotsModified = false;
         }
 
         private static Control editor(Form dialog, string tag)
@@ -49,11 +49,11 @@ namespace Falcon_Profiler.Tests
                 });
                 Ui.Click(pots, "btnTones_Click");
                 Ui.Click(pots, "btnGains_Click");
-                Assert.True(frmPOTS.isPostsModified);
+                Assert.True(frmPOTS.isPotsModified);
                 Ui.Click(pots, "btnSave_Click");
                 Assert.Equal("7", unit.Parameter("TV"));
                 Assert.Equal("12", unit.Parameter("GE"));
-                Assert.False(frmPOTS.isPostsModified);
+                Assert.False(frmPOTS.isPotsModified);
 
                 NVRAM_Structure.NVRAMitemStruct ring = (NVRAM_Structure.NVRAMitemStruct)table.hashNVRAM["TR"];
                 ring.Value = "2";
@@ -74,7 +74,7 @@ namespace Falcon_Profiler.Tests
                 ((Button)Ui.Find(timeouts, "btnOK")).PerformClick();
                 Assert.Equal(new[] { "Invalid value for Timeouts : Ring timeout (s)" }, Ui.Messages);
                 Assert.True(timeouts.Visible);
-                Assert.False(frmPOTS.isPostsModified);
+                Assert.False(frmPOTS.isPotsModified);
 
                 frmPhoneNumbers numbers = Link.Show(new frmPhoneNumbers(ref table));
                 editor(numbers, "PE").Text = "";
