@@ -114,7 +114,7 @@ namespace Falcon_Profiler
         {
             designPanels();
             txtVersion.Text = "Version: " + Application.ProductVersion;
-            richTextBox1.LoadFile(Application.StartupPath.ToString() + "\\revisionHistory.rtf", RichTextBoxStreamType.RichText);
+            richTextBox1.LoadFile(Application.StartupPath + "\\revisionHistory.rtf", RichTextBoxStreamType.RichText);
             // Assigning a false setting changes the designer's checked default, which raises
             // CheckedChanged and saves the same value again.
             chkStartUp.Checked = Properties.Settings.Default.autoVersionCheck;

@@ -68,8 +68,6 @@ namespace Falcon_Profiler
                             string cm = getCommNum(readname).ToString();
                             if (tryConnect(cm))
                             {
-                                int btn = getCommNum(readname);
-
                                 return true;
                             }
                         }
@@ -83,7 +81,6 @@ namespace Falcon_Profiler
 
                             if (tryConnect(cm))
                             {
-                                int btn = getCommNum(readname);
                                 return true;
                             }
                         }

@@ -323,7 +323,7 @@ namespace Falcon_Profiler
 
         private Boolean finishProcess()
         {
-            Panel waitPan = commonFunctions.enableWaitPanel((Form)this);
+            Panel waitPan = commonFunctions.enableWaitPanel(this);
             {
 
                 // Must run before the background save. It copies the wizard controls into
@@ -338,7 +338,6 @@ namespace Falcon_Profiler
                 bgw.DoWork += new DoWorkEventHandler(
                     delegate(object o, DoWorkEventArgs args)
                     {
-                        BackgroundWorker b = o as BackgroundWorker;
                         commonFunctions.saveTrackingSettings(nvram_Data, serialcomm, facDefault, ref remoteCommands);
                         processing = false;
 

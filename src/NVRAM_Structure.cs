@@ -69,7 +69,6 @@ namespace Falcon_Profiler
                 {
                     // A reply may start with one or more "OK" echoes. Each one is removed so that
                     // the first record starts cleanly.
-                    list = list.ToString();
                     while (list.StartsWith("OK")) list = list.Remove(0, 2);
 
                     string[] items = list.Split('\r');
@@ -130,14 +129,6 @@ namespace Falcon_Profiler
                 // Section and InUse are only assigned here, after every item has been loaded.
                 setInUse();
 
-                string ramVars = "";
-
-                foreach (NVRAMitemStruct item in NVRAM)
-                {
-                    ramVars += item.Name + "," + item.TAG + "," + item.Value +
-                        "," + item.DataType + "," + item.MinVal + "," + item.MaxVal + "," + item.Section + "," + item.InUse + Environment.NewLine;
-                }
-
                 return NVRAMxmlStatus.Acquired;
             }
         }
@@ -191,7 +182,7 @@ namespace Falcon_Profiler
                     else
                     {
                         Control c1 = (Control)o;
-                        if (c1.Tag != null && c1.Tag.ToString() != "") aList.Add((Control)o);
+                        if (c1.Tag != null && c1.Tag.ToString() != "") aList.Add(c1);
                         // Two cases are skipped silently by the empty catch. One is a null Tag;
                         // the other is a tag that is not in hashNVRAM, whose null entry cannot be
                         // unboxed to the struct.

@@ -142,8 +142,7 @@ return true;
             string hex = "";
             foreach (char c in asciiString)
             {
-                int tmp = c;
-                hex += String.Format("{0:x2}", Convert.ToUInt32(tmp.ToString()));
+                hex += String.Format("{0:x2}", (int)c);
             }
             return hex;
         }
@@ -336,7 +335,6 @@ return true;
             try
             {
                 crc_32 c32 = new crc_32();
-                System.Text.ASCIIEncoding en = new System.Text.ASCIIEncoding();
                 ulong cs = c32.crc(getBytes(flash, lowAddress + 64), highAddress - lowAddress - 64);
 
 

@@ -14,7 +14,6 @@ namespace Falcon_Profiler
 {
     public partial class frmBootLoaderUpgrade : System.Windows.Forms.Form
     {
-        string comPort = null;
         string modelNum = null;
         
         #region local vars
@@ -29,8 +28,8 @@ namespace Falcon_Profiler
         /// The high-memory and low-memory bootloader images are read from Resources\BLupgrade under
         /// the program folder.
         /// </summary>
-        string highMemBL = Application.StartupPath.ToString() + "\\Resources\\BLupgrade\\fwuploaderHighIsat_5231.hex";
-        string lowMemBL = Application.StartupPath.ToString() + "\\Resources\\BLupgrade\\fwuploaderProduction_5231.hex";
+        string highMemBL = Application.StartupPath + "\\Resources\\BLupgrade\\fwuploaderHighIsat_5231.hex";
+        string lowMemBL = Application.StartupPath + "\\Resources\\BLupgrade\\fwuploaderProduction_5231.hex";
 
         string isatDockFirmware = "";
         string firmVersion = "";
@@ -45,7 +44,7 @@ namespace Falcon_Profiler
             // the dock reports.
             firmVersion = global.UnitDetails[global.getunitDetailsDBindex(IsatDock_Model_Types.Marine)].FirmwareVersion;
             
-            isatDockFirmware = Application.StartupPath.ToString() + "\\firmware\\" + global.UnitDetails[global.getunitDetailsDBindex(IsatDock_Model_Types.Marine)].FirmwareLocation;
+            isatDockFirmware = Application.StartupPath + "\\firmware\\" + global.UnitDetails[global.getunitDetailsDBindex(IsatDock_Model_Types.Marine)].FirmwareLocation;
         }
 
         /// <summary>
@@ -58,7 +57,7 @@ namespace Falcon_Profiler
                 this.Text = "IsatDock Upgrade " + firmVersion;
                 label12.Text = "This will upgrade your IsatDock (Lite, Drive, Pro, Marine) to firmware version " + firmVersion;
                 designPanels();
-                System.Collections.ArrayList aa = getAllControls();
+                getAllControls();
             }
             catch
             {

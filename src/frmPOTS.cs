@@ -111,7 +111,6 @@ namespace Falcon_Profiler
         {
             try
             {
-                string result = "";
                 bool error = false;
                 string setting = "";
                 

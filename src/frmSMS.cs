@@ -402,18 +402,14 @@ namespace Falcon_Profiler
                                     for (int m = 6; m < details.Length; m++) msg += "::" + details[m];
                                 }
 
-                                byte[] c = System.Text.Encoding.UTF8.GetBytes(msg);
-                                byte[] c2 = System.Text.Encoding.ASCII.GetBytes(msg);
-                                string utf8_msg = msg;
-
                                 // The first comma-separated value of field 4 is the key that joins
                                 // segments of one split message.
                                 string[] seg_id = details[4].Split(',');
 
                                 if (seg_id.Length > 0)
-                                    AddDataToTable(myTable, details[1], seg_id[0], from, details[3], utf8_msg);
+                                    AddDataToTable(myTable, details[1], seg_id[0], from, details[3], msg);
                                 else
-                                    AddDataToTable(myTable, details[1], "-1", from, details[3], utf8_msg);
+                                    AddDataToTable(myTable, details[1], "-1", from, details[3], msg);
                             }
                         }
 

@@ -158,7 +158,7 @@ namespace Falcon_Profiler
 
                     com.disconnect();
                 }
-                catch (System.UnauthorizedAccessException ex)
+                catch (System.UnauthorizedAccessException)
                 {
                     // An access error ends the whole scan with -1 after asking the user to run as
                     // administrator, even if an earlier port had matched.

@@ -184,9 +184,7 @@ namespace Falcon_Profiler
 
                         // 27 is the escape septet that comes before a character from the extension
                         // table, so that character costs two septets.
-                        int A = 27;
-
-                        septet = A;
+                        septet = 27;
                         len++;
                         octet |= septet << octets_remaining;
                         octets_remaining += 7;
@@ -225,7 +223,7 @@ namespace Falcon_Profiler
                         octets++;
                         octets_remaining -= 8;
 
-                        octet = (int) (septet >> (7 - octets_remaining));
+                        octet = septet >> (7 - octets_remaining);
                     }
 
                 }
@@ -373,8 +371,7 @@ namespace Falcon_Profiler
         {
 
             int res = 0;
-            uint point = 0, gsm_point = 0, utf8_point = 0;
-            bool extension = false;
+            uint point = 0, utf8_point = 0;
             
             int p_utf8_len = p_utf8.Length;
 

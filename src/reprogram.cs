@@ -60,10 +60,10 @@ namespace Falcon_Profiler
             // The designer sets FileName to "openFileDialog1"; clearing it keeps that text out of
             // the dialog's name box.
             openFileDialog1.FileName = "";
-            DialogResult result1 = (DialogResult)openFileDialog1.ShowDialog();
+            DialogResult result1 = openFileDialog1.ShowDialog();
             if (result1 == DialogResult.OK)
             {
-                txtFirmwareLocation.Text = openFileDialog1.FileName.ToString();
+                txtFirmwareLocation.Text = openFileDialog1.FileName;
             }
             // Start is enabled even when the dialog is cancelled; startBTN_Click checks that the
             // file exists, so an empty path only leads to the invalid-file message.
@@ -479,7 +479,7 @@ namespace Falcon_Profiler
                 designPanels();
                 // getAllControls is called here because it also makes every non-panel control's
                 // background transparent.
-                ArrayList allControl = getAllControls();
+                getAllControls();
             }
             catch
             {
@@ -609,7 +609,6 @@ namespace Falcon_Profiler
                         serial se = new serial("COM" + port);
                         try
                         {
-                            se = new serial("COM" + port);
                             if (se.connect())
                             {
                                 string responce = "";
@@ -699,7 +698,7 @@ namespace Falcon_Profiler
                 // With .NET Framework defaults the file opens through its shell association, so a
                 // missing file or missing PDF viewer shows the error box.
                 Process process = new Process();
-                String filename = Application.StartupPath.ToString() + "\\Documentation\\Falcon_Manual.pdf";
+                String filename = Application.StartupPath + "\\Documentation\\Falcon_Manual.pdf";
                 Debug.WriteLine(filename);
                 process.StartInfo.FileName = filename;
                 process.Start();

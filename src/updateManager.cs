@@ -36,10 +36,6 @@ namespace Falcon_Profiler
                 guid = new Guid(guidAttribute.Value);
             }
 
-            System.Reflection.Assembly asm = System.Reflection.Assembly.Load(System.Reflection.Assembly.GetExecutingAssembly().FullName);
-
-            guidStr = System.Reflection.Assembly.GetExecutingAssembly().GetType().GUID.ToString();
-
             // is64Bits is never changed, so x64 always carries the encryption of "False".
             bool is64Bits = false;
             using (AES aes = new AES())
