@@ -90,15 +90,15 @@ namespace Falcon_Profiler
                         // Each record needs at least seven "::" fields. A shorter one throws, and
                         // the catch then abandons the whole list with Failed.
                         string[] attributes = singleItem.Split(new string[] { "::" }, StringSplitOptions.None);
-                        secname = attributes[0];
-                        currVal = attributes[6];
-                        varname = attributes[1];
-                        defaultVal = attributes[5];
+                        secname = attributes[(int)itemStruct.Symbol];
+                        currVal = attributes[(int)itemStruct.currVal];
+                        varname = attributes[(int)itemStruct.TAG];
+                        defaultVal = attributes[(int)itemStruct.Default];
                         // If a bound does not parse, it stays 0.
-                        double.TryParse(attributes[3], NumberStyles.Number, CultureInfo.InvariantCulture, out minval);
-                        double.TryParse(attributes[4], NumberStyles.Number, CultureInfo.InvariantCulture, out maxval);
+                        double.TryParse(attributes[(int)itemStruct.MinVal], NumberStyles.Number, CultureInfo.InvariantCulture, out minval);
+                        double.TryParse(attributes[(int)itemStruct.MaxVal], NumberStyles.Number, CultureInfo.InvariantCulture, out maxval);
 
-                        switch(attributes[2])
+                        switch(attributes[(int)itemStruct.DataType])
                         {
                             case "STRING"  : datatype = NVRAM_DataTypes.String;  break;
                             case "INT8"    : datatype = NVRAM_DataTypes.Int;     break;

@@ -138,9 +138,8 @@ namespace Falcon_Profiler
         private void txtNewSMS_TextChanged(object sender, EventArgs e)
         {
             int len = txtNewSMS.Text.Length;
-            // 110 matches txtNewSMS.MaxLength. If one changes, change the other. For example, 30
-            // typed characters show "80 character left".
-            lblCharCount.Text = (110 - len).ToString() + " character left";
+            // For example, with MaxLength 110, 30 typed characters show "80 character left".
+            lblCharCount.Text = (txtNewSMS.MaxLength - len).ToString() + " character left";
         }
 
         private void frmSMS_Load(object sender, EventArgs e)
@@ -376,9 +375,9 @@ namespace Falcon_Profiler
 
                     if (!error)
                     {
-                        // If the reply ends with the OK result, the last four characters are cut
-                        // off so they do not join the last message.
-                        if (ret.EndsWith(@global.Result_OK)) ret = ret.Substring(0, ret.Length - 4);
+                        // If the reply ends with the OK result, it is cut off so it does not join
+                        // the last message.
+                        if (ret.EndsWith(@global.Result_OK)) ret = ret.Substring(0, ret.Length - @global.Result_OK.Length);
                         // Messages are separated by "|*MSG*END*|". Empty pieces are dropped.
                         string[] allSMS = ret.Split(new string[] { "|*MSG*END*|" }, StringSplitOptions.RemoveEmptyEntries);
                         DataTable myTable = CreateInboxTable();
